@@ -2,7 +2,6 @@ using OpenGL_Game.Components;
 using OpenGL_Game.Managers;
 using OpenGL_Game.Objects;
 using OpenGL_Game.Scenes;
-using OpenGL_Game.Threads;
 using System;
 using System.Collections.Generic;
 using OpenTK.Graphics.OpenGL;
