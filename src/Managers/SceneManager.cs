@@ -1,4 +1,3 @@
-using System;
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
 using OpenGL_Game.Objects;
