@@ -37,7 +37,7 @@ namespace OpenGL_Game.Systems
     public void Motion(ComponentPosition pPos, ComponentVelocity pVel)
     {
       // The step is scaled by GameScene.dt, so velocity is measured per unit of dt, not per frame.
-      pPos.Position += pVel.Velocity * GameScene.dt * mCamera.Position;
+      pPos.Position += pVel.Velocity * GameScene.dt;
     }
   }
 }

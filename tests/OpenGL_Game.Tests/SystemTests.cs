@@ -11,7 +11,7 @@ namespace OpenGL_Game.Tests
     public class SystemTests
     {
         [Fact]
-        public void PhysicsMovesChasersByVelocityTimesFrameTimeTimesCameraPosition()
+        public void PhysicsMovesChasersByVelocityTimesFrameTimeWhereverTheCameraIs()
         {
             using (SceneManager sceneManager = new SceneManager())
             {
@@ -21,9 +21,9 @@ namespace OpenGL_Game.Tests
 
                 // Red starts at (0, -0.5, 0) with velocity (0.2, 0, 0.2).
                 Vector3 red = TestHelpers.Component<ComponentPosition>(TestHelpers.GameEntity("Red")).Position;
-                Assert.Equal(0.2f, red.X, 4);
+                Assert.Equal(0.1f, red.X, 4);
                 Assert.Equal(-0.5f, red.Y, 4);
-                Assert.Equal(0.4f, red.Z, 4);
+                Assert.Equal(0.1f, red.Z, 4);
                 // A wall has no velocity, so physics leaves it where it was built.
                 Vector3 wall = TestHelpers.Component<ComponentPosition>(TestHelpers.GameEntity("OutsideWall_1")).Position;
                 Assert.Equal(new Vector3(0, 0, -26), wall);
