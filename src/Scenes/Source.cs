@@ -174,9 +174,8 @@ namespace OpenGL_Game.Objects
                 bits = bits_per_sample;
                 rate = sample_rate;
 
-                // ReadBytes stops at the end of the stream, so asking for the full stream length
-                // returns every byte left after the data chunk header.
-                return reader.ReadBytes((int)reader.BaseStream.Length);
+                // Only the data chunk's own bytes are samples; any chunk after it is left unread.
+                return reader.ReadBytes(data_chunk_size);
             }
         }
 
@@ -211,6 +210,7 @@ namespace OpenGL_Game.Objects
 
             if (AL.GetError() != ALError.NoError)
             {
+                throw new NotSupportedException("Specified wave file is not supported.");
             }
 
 
@@ -245,7 +245,6 @@ namespace OpenGL_Game.Objects
         public void reload()
         {
             audioContext = new AudioContext();
-            buzzBuffer = AL.GenBuffer();
 
             SetupAudio();
         }
