@@ -135,9 +135,9 @@ namespace OpenGL_Game.Scenes
             skyBox_.AddComponent(new ComponentTransform(new Vector3(500),new Vector3(0,0,0)));
             // The six paths travel as one array, so their position in it is the only thing tying
             // each image to a face. Keep this order when changing files.
-            String[] tempString = { "Textures/Front.png", "Textures/Back.png", "Textures/Up.png", 
+            String[] skyBoxTextures = { "Textures/Front.png", "Textures/Back.png", "Textures/Up.png", 
                                       "Textures/Down.png", "Textures/Right.png", "Textures/Left.png" };
-            skyBox_.AddComponent(new ComponentSky(tempString));
+            skyBox_.AddComponent(new ComponentSky(skyBoxTextures));
 
             entityManager.AddEntity(skyBox_);
 
@@ -940,49 +940,49 @@ namespace OpenGL_Game.Scenes
 
             // The four chasers start one unit apart around the origin: (0, 0), (1, 0), (0, 1) and
             // (-1, 0) in x and z. All are at y = -0.5, the same height as the pellets.
-            Entity Player1 = new Entity("Red");
-            Player1.AddComponent(new ComponentPosition(0, -0.5f, 0));
-            Player1.AddComponent(new ComponentGeometry("Geometry/CubeGeometry.txt"));
-            Player1.AddComponent(new ComponentTexture("Textures/Red.png"));
+            Entity Red = new Entity("Red");
+            Red.AddComponent(new ComponentPosition(0, -0.5f, 0));
+            Red.AddComponent(new ComponentGeometry("Geometry/CubeGeometry.txt"));
+            Red.AddComponent(new ComponentTexture("Textures/Red.png"));
             // The chasers are the only entities with a ComponentVelocity. Each gives the same
             // value for x and z and 0 for y.
-            Player1.AddComponent(new ComponentVelocity(0.2f, 0, 0.2f));
+            Red.AddComponent(new ComponentVelocity(0.2f, 0, 0.2f));
             // 0.5 on every axis, five times the 0.1 used for pellets.
-            Player1.AddComponent(new ComponentTransform(new Vector3(0.5f, 0.5f, 0.5f), new Vector3(0, 0, 0)));
-            Player1.AddComponent(new ComponentCollision(true));
+            Red.AddComponent(new ComponentTransform(new Vector3(0.5f, 0.5f, 0.5f), new Vector3(0, 0, 0)));
+            Red.AddComponent(new ComponentCollision(true));
             
-            entityManager.AddEntity(Player1);
+            entityManager.AddEntity(Red);
 
-            Entity Player2 = new Entity("Yellow");
-            Player2.AddComponent(new ComponentPosition(1, -0.5f, 0));
-            Player2.AddComponent(new ComponentGeometry("Geometry/CubeGeometry.txt"));
-            Player2.AddComponent(new ComponentTexture("Textures/Yellow.png"));
+            Entity Yellow = new Entity("Yellow");
+            Yellow.AddComponent(new ComponentPosition(1, -0.5f, 0));
+            Yellow.AddComponent(new ComponentGeometry("Geometry/CubeGeometry.txt"));
+            Yellow.AddComponent(new ComponentTexture("Textures/Yellow.png"));
             // 0.1, the smallest velocity of the four. Red and Pink use 0.2 and Blue 0.25.
-            Player2.AddComponent(new ComponentVelocity(0.1f, 0, 0.1f));
-            Player2.AddComponent(new ComponentTransform(new Vector3(0.5f, 0.5f, 0.5f), new Vector3(0, 0, 0)));
-            Player2.AddComponent(new ComponentCollision(true));
+            Yellow.AddComponent(new ComponentVelocity(0.1f, 0, 0.1f));
+            Yellow.AddComponent(new ComponentTransform(new Vector3(0.5f, 0.5f, 0.5f), new Vector3(0, 0, 0)));
+            Yellow.AddComponent(new ComponentCollision(true));
 
-            entityManager.AddEntity(Player2);
+            entityManager.AddEntity(Yellow);
 
-            Entity Player3 = new Entity("Pink");
-            Player3.AddComponent(new ComponentPosition(0, -0.5f, 1));
-            Player3.AddComponent(new ComponentGeometry("Geometry/CubeGeometry.txt"));
-            Player3.AddComponent(new ComponentTexture("Textures/Pink.png"));
-            Player3.AddComponent(new ComponentVelocity(0.2f, 0, 0.2f));
-            Player3.AddComponent(new ComponentTransform(new Vector3(0.5f, 0.5f, 0.5f), new Vector3(0, 0, 0)));
-            Player3.AddComponent(new ComponentCollision(true));
+            Entity Pink = new Entity("Pink");
+            Pink.AddComponent(new ComponentPosition(0, -0.5f, 1));
+            Pink.AddComponent(new ComponentGeometry("Geometry/CubeGeometry.txt"));
+            Pink.AddComponent(new ComponentTexture("Textures/Pink.png"));
+            Pink.AddComponent(new ComponentVelocity(0.2f, 0, 0.2f));
+            Pink.AddComponent(new ComponentTransform(new Vector3(0.5f, 0.5f, 0.5f), new Vector3(0, 0, 0)));
+            Pink.AddComponent(new ComponentCollision(true));
 
-            entityManager.AddEntity(Player3);
+            entityManager.AddEntity(Pink);
 
-            Entity Player4 = new Entity("Blue");
-            Player4.AddComponent(new ComponentPosition(-1, -0.5f, 0));
-            Player4.AddComponent(new ComponentGeometry("Geometry/CubeGeometry.txt"));
-            Player4.AddComponent(new ComponentTexture("Textures/Blue.png"));
-            Player4.AddComponent(new ComponentVelocity(0.25f, 0, 0.25f));
-            Player4.AddComponent(new ComponentTransform(new Vector3(0.5f, 0.5f, 0.5f), new Vector3(0, 0, 0)));
-            Player4.AddComponent(new ComponentCollision(true));
+            Entity Blue = new Entity("Blue");
+            Blue.AddComponent(new ComponentPosition(-1, -0.5f, 0));
+            Blue.AddComponent(new ComponentGeometry("Geometry/CubeGeometry.txt"));
+            Blue.AddComponent(new ComponentTexture("Textures/Blue.png"));
+            Blue.AddComponent(new ComponentVelocity(0.25f, 0, 0.25f));
+            Blue.AddComponent(new ComponentTransform(new Vector3(0.5f, 0.5f, 0.5f), new Vector3(0, 0, 0)));
+            Blue.AddComponent(new ComponentCollision(true));
 
-            entityManager.AddEntity(Player4);
+            entityManager.AddEntity(Blue);
 
 
             // Every pellet is a separate Entity that shares the name Food. Each is a cube with 0.1
