@@ -25,7 +25,7 @@ namespace OpenGL_Game.Scenes
 
             // The handler stays attached until Close removes it, so Close must run when this scene
             // is left.
-            sceneManager.Mouse.ButtonDown += Mouse_ButtonDown; ;
+            sceneManager.Mouse.ButtonDown += Mouse_ButtonDown;
         }
 
         void Mouse_ButtonDown(object sender, MouseButtonEventArgs e)
@@ -205,7 +205,7 @@ namespace OpenGL_Game.Objects
                 sformat = default(ALFormat);
 
 
-            // The buffer is filled before line 204 attaches it to the source.
+            // The buffer is filled before the source below is given it.
             AL.BufferData(buzzBuffer, sformat, sound_data, sound_data.Length, sample_rate);
 
             if (AL.GetError() != ALError.NoError)
@@ -358,8 +358,7 @@ namespace OpenGL_Game.Managers
                     // Only the first audio component found is closed, and it is cast on the
                     // assumption that it is a ComponentAudio.
                     IComponent component = componentList.Find(c => c.ComponentType == ComponentTypes.COMPONENT_AUDIO);
-                    Audio temp = ((ComponentAudio)component).audioObject;
-                    temp.Close();
+                    ((ComponentAudio)component).audioObject.Close();
                 }
             }
         }
