@@ -27,7 +27,6 @@ namespace OpenGL_Game.Systems
       {
         List<IComponent> components = entity.Components;
         IComponent place = components.Find(component => component.ComponentType == ComponentTypes.COMPONENT_POSITION);
-        IComponent col = components.Find(component => component.ComponentType == ComponentTypes.COMPONENT_COLLISION);
         IComponent transform = components.Find(component => component.ComponentType == ComponentTypes.COMPONENT_TRANSFORM);
         Collide((ComponentPosition)place, (ComponentTransform)transform);
       }
