@@ -48,7 +48,7 @@ namespace OpenGL_Game.Scenes
       float screenWidth = sceneManager.Width;
       float screenHeight = sceneManager.Height;
       // Font size is a tenth of the shorter side. An 800x600 window gives 60.
-      float fontsize = (float)Math.Min(screenWidth,screenHeight)/10;
+      float fontsize = Math.Min(screenWidth,screenHeight)/10;
 
       GUI.Label(new Rectangle(0, (int)(fontsize / 2.0f), (int)screenWidth, (int)(fontsize * 2.0f)), "YOU DIED", (int)fontsize, StringAlignment.Center, Color.DarkRed);
 
